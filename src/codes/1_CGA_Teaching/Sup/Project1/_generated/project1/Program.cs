@@ -1,0 +1,5 @@
+internal static class Program {
+    static void Main() {
+        _SmallBasicProgram._Main();
+    }
+}
